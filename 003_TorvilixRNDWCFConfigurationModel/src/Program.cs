@@ -1,0 +1,28 @@
+namespace Torvilix.RND.WCF.ConfigurationModel.Client
+{
+   using System;
+   using System.ServiceModel;
+   using Torvilix.RND.WCF.ConfigurationModel.Services;
+     class Program
+    {
+        static void Main(string[] args)
+        {
+            var wsHttpBinding = new WSHttpBinding();
+            // MTOM must match the encoding the service's HTTP endpoint expects; a text-encoded
+            // client cannot read an MTOM reply.
+            wsHttpBinding.MessageEncoding = WSMessageEncoding.Mtom;
+            var endpointAddress = new EndpointAddress("http://localhost/http");
+            var messageServices = ChannelFactory<IMessageService>.CreateChannel(wsHttpBinding, endpointAddress);
+            Console.WriteLine(messageServices.GetMessage("HTTP:It is working"));
+            Console.WriteLine("\n\n");
+            // Default NetTcpBinding settings have to agree with the service's TCP binding, or the
+            // call fails.
+            var netTcpBinding = new NetTcpBinding();        
+            var tcpEndpointAddress = new EndpointAddress("net.tcp://localhost/netTCP");
+            var messageTCP = ChannelFactory<IMessageService>.CreateChannel(netTcpBinding, tcpEndpointAddress);
+            Console.WriteLine(messageTCP.GetMessage("NetTCP:It is working"));
+            // ReadLine keeps the console open until Enter is pressed.
+            Console.ReadLine();
+        }
+    }
+}
