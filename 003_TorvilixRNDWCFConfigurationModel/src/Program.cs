@@ -7,10 +7,9 @@ namespace Torvilix.RND.WCF.ConfigurationModel.Client
     {
         static void Main(string[] args)
         {
-            var wsHttpBinding = new WSHttpBinding();
-            // MTOM must match the encoding the service's HTTP endpoint expects; a text-encoded
-            // client cannot read an MTOM reply.
-            wsHttpBinding.MessageEncoding = WSMessageEncoding.Mtom;
+            // Without security and with text encoding, as the service's custom HTTP binding
+            // expects; Mono has neither message security nor MTOM.
+            var wsHttpBinding = new WSHttpBinding(SecurityMode.None);
             var endpointAddress = new EndpointAddress("http://localhost/http");
             var messageServices = ChannelFactory<IMessageService>.CreateChannel(wsHttpBinding, endpointAddress);
             Console.WriteLine(messageServices.GetMessage("HTTP:It is working"));
