@@ -1,3 +1,5 @@
+// Stands in for IIS/WAS, which these machines lack: hosts each service that the
+// web.config's serviceActivations name, at its relativeAddress.
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
@@ -5,10 +7,6 @@ using System.Xml;
 
 namespace FileLessActivationDemo.Example
 {
-  /// <summary>
-  /// Stands in for IIS/WAS, which these machines lack: hosts each service that the
-  /// web.config's serviceActivations name, at its relativeAddress.
-  /// </summary>
   class Program
   {
     static void Main(string[] args)
