@@ -40,7 +40,7 @@ public class Tests
     [Fact]
     public void NoSvcEchoesAtItsWebConfigAddress()
     {
-        var host = Start("FileLessActivationDemo.Example.exe", "../../../../001_FileLessActivationDemo/src/web.config");
+        var host = Start("FileLessActivationDemo.Example.exe", "../../../../FileLessActivationDemo/web.config");
         var address = new EndpointAddress(host.StandardOutput.ReadLine());
         var noSvc = ChannelFactory<FileLessActivationDemo.IMessageService>.CreateChannel(new BasicHttpBinding(), address);
         Assert.Equal("Hello", noSvc.GetMessage("Hello"));
