@@ -1,9 +1,9 @@
 namespace Torvilix.RND.WCF.ConfigurationModel.Client
 {
-   using System;
-   using System.ServiceModel;
-   using Torvilix.RND.WCF.ConfigurationModel.Services;
-     class Program
+    using System;
+    using System.ServiceModel;
+    using Torvilix.RND.WCF.ConfigurationModel.Services;
+    class Program
     {
         static void Main(string[] args)
         {
