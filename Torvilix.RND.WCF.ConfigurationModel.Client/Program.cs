@@ -11,8 +11,8 @@ namespace Torvilix.RND.WCF.ConfigurationModel.Client
             // expects; Mono has neither message security nor MTOM.
             var wsHttpBinding = new WSHttpBinding(SecurityMode.None);
             var endpointAddress = new EndpointAddress("http://localhost/http");
-            var messageServices = ChannelFactory<IMessageService>.CreateChannel(wsHttpBinding, endpointAddress);
-            Console.WriteLine(messageServices.GetMessage("HTTP:It is working"));
+            var messageHTTP = ChannelFactory<IMessageService>.CreateChannel(wsHttpBinding, endpointAddress);
+            Console.WriteLine(messageHTTP.GetMessage("HTTP:It is working"));
             Console.WriteLine("\n\n");
             // Default NetTcpBinding settings have to agree with the service's TCP binding, or the
             // call fails.
